@@ -1,6 +1,6 @@
 /*
  * Wraps Play Game Services sign-in, score submission and leaderboard display behind static calls
- * and static flags. Init must run first, since it starts the service and subscribes the event
+ * and static flags. The first request runs Init, which starts the service and subscribes the event
  * handlers. Callers poll fProcessing and fProcessSuccess: each request sets fProcessing, and the
  * service callbacks clear it and record the outcome. When showing leaderboards needs a sign-in,
  * the request is parked in nextAction and replayed by OnNextAction once authentication succeeds.
@@ -113,6 +113,9 @@ public class GLeaderboard : MonoBehaviour {
 	
 	//INIT 
 	public static void Init () {
+		if(fInited)
+			return;
+		fInited = true;
 		PlayGameServices.enableDebugLog( true );
 		PlayGameServices.init( "YOUR_CLIENT_ID.apps.googleusercontent.com", true, true, true );
 		Attatch();
@@ -121,6 +124,8 @@ public class GLeaderboard : MonoBehaviour {
 
 	
 	public static void ShowAllLeaderboards() {
+		if(!fInited)
+			Init();
 		fProcessing = true;
 		fProcessSuccess = false;
 		// When not signed in, the request is parked and sign-in starts; fProcessing stays true
@@ -140,6 +145,8 @@ public class GLeaderboard : MonoBehaviour {
 	}
 	
 	public static void SubmitScore( string curleaderboardID, long curScore ) {
+		if(!fInited)
+			Init();
 		fProcessing = true;
 		fProcessSuccess = false;
 		leaderboardID = curleaderboardID;

@@ -226,6 +226,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		ScoreMultiplier_Collected_Counter=0;
 		
 		CoinBag_Collected_Counter=0;
+		CoinBehaviour_FakeCollider.coinCounter=0;
 		
 		isMegnetPowerOn =false;
 		isSuperShosePowerOn=false;
