@@ -295,6 +295,7 @@ public class Scene
 		string[] spots = { "MagnetSpot", "ShoesSpot", "SurfSpot", "CapCopterSpot", "TwoXSpot", "CoinBagSpot" };
 		List<GameObject>[] spotLists = new List<GameObject>[6];
 		for (int k = 0; k < 6; k++) spotLists[k] = new List<GameObject>();
+		List<Rigidbody> ceilings = new List<Rigidbody>();
 		for (int i = 0; i < 14; i++)
 		{
 			GameObject seg = Obj("Map" + (i + 1), null, new Vector3(0, 0, 200 + 100 * i));
@@ -325,6 +326,9 @@ public class Scene
 			BoxCollider obstacleBox = obstacle.AddComponent<BoxCollider>();
 			obstacleBox.center = new Vector3(0, 0.3f, 0);
 			obstacleBox.size = new Vector3(0.6f, 0.6f, 0.6f);
+			GameObject ceiling = Obj("UpperCeiling", seg.transform, new Vector3(0, 2.5f, 50));
+			ceiling.AddComponent<BoxCollider>().size = new Vector3(3, 0.2f, 100);
+			ceilings.Add(ceiling.AddComponent<Rigidbody>());
 			for (int k = 0; k < 6; k++)
 				spotLists[k].Add(Obj(spots[k], seg.transform, new Vector3(Lanes[k % 2 == 0 ? 0 : 2].x, 0.3f, 22 - 2 * k)));
 		}
@@ -369,6 +373,7 @@ public class Scene
 		Powers.CapCopterChieldOfPlayer = capCopter;
 		Powers.MegnetInHandOfPlayer = magnets;
 		Powers.MultiplierTextIndicator = multiplierText;
+		Powers.UpperCillingColliderList = ceilings;
 		Powers.MegnetPowerIndicatorObjs = bars[0]; Powers.MegnetPowerIndicatorScale = bars[0].transform.GetChild(0);
 		Powers.ShosePowerIndicatorObjs = bars[1]; Powers.ShoseIndicatorScale = bars[1].transform.GetChild(0);
 		Powers.SurfPowerIndicatorObjs = bars[2]; Powers.SurfIndicatorScale = bars[2].transform.GetChild(0);

@@ -74,12 +74,24 @@ namespace UnityEngine
 		public int layer;
 	}
 
+	/// <summary>CrossFade and Play stop the clips of the same layer; the clip that plays now is the
+	/// playing one on the highest layer.</summary>
 	public class Animation : Behaviour
 	{
 		public WrapMode wrapMode;
 		Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+		List<AnimationState> playing = new List<AnimationState>();
+
 		/// <summary>Host API: the clip that plays now, or null when stopped.</summary>
-		public string CurrentClip { get; private set; }
+		public string CurrentClip
+		{
+			get
+			{
+				AnimationState top = null;
+				foreach (AnimationState s in playing) if (top == null || s.layer >= top.layer) top = s;
+				return top == null ? null : top.name;
+			}
+		}
 
 		public AnimationState this[string name]
 		{
@@ -90,10 +102,15 @@ namespace UnityEngine
 				return s;
 			}
 		}
-		public bool Play(string animation) { CurrentClip = animation; return true; }
-		public void CrossFade(string animation) { CurrentClip = animation; }
-		public void Stop() { CurrentClip = null; }
-		internal override void OnCloned() { states = new Dictionary<string, AnimationState>(); }
+		public bool Play(string animation) { CrossFade(animation); return true; }
+		public void CrossFade(string animation)
+		{
+			AnimationState s = this[animation];
+			playing.RemoveAll(p => p.layer == s.layer);
+			playing.Add(s);
+		}
+		public void Stop() { playing.Clear(); }
+		internal override void OnCloned() { states = new Dictionary<string, AnimationState>(); playing = new List<AnimationState>(); }
 	}
 
 	public struct Keyframe
