@@ -64,6 +64,7 @@ public class GameJobTests
 		game.Swipe("down");
 		game.Wait(0.1f);
 		Assert.True(game.PlayerPosition.y < 0.1f, "a swipe down in the air drops fast");
+		Assert.Equal(1, PlayerMove_V_2.sweep_LeftLane_Counter);
 		game.Wait(0.5f);
 
 		game.Swipe("right");
