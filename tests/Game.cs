@@ -81,10 +81,10 @@ public class Game : Commands
 		Xunit.Assert.Equal(1, Screen);
 	}
 
-	/// <summary>A run that ends at the first obstacle, then the high-score scene dismissed when shown.</summary>
+	/// <summary>A run, started unless it already runs, that ends at the first obstacle.</summary>
 	public void RunIntoObstacle()
 	{
-		StartRun();
+		if (Screen == 0) StartRun();
 		Xunit.Assert.True(WaitUntil(() => Screen == 7, 20));
 		Wait(0.5f);
 	}
