@@ -305,10 +305,10 @@ public class Scene
 			BoxCollider floorBox = floor.AddComponent<BoxCollider>();
 			floorBox.center = new Vector3(0, -0.5f, 50);
 			floorBox.size = new Vector3(3, 1, 100);
-			GameObject end = Obj("MapEnd", seg.transform, new Vector3(0, 0.5f, 1));
+			GameObject end = Obj("MapEnd", seg.transform, new Vector3(0, 1.5f, 1));
 			BoxCollider endBox = end.AddComponent<BoxCollider>();
 			endBox.isTrigger = true;
-			endBox.size = new Vector3(3, 2, 0.5f);
+			endBox.size = new Vector3(3, 4, 0.5f);
 			CallingMapGenerationFunctionRandom trigger = end.AddComponent<CallingMapGenerationFunctionRandom>();
 			trigger.myMapID = i;
 			trigger.PlayeFootAudioSource = foot;
