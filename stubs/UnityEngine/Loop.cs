@@ -140,8 +140,6 @@ namespace UnityEngine
 			if (LogWriter != null) LogWriter(line);
 		}
 
-		internal static void Attached(Component c) { }
-
 		internal static void Activate(Component c)
 		{
 			c.OnActivated();
