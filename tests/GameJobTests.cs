@@ -15,8 +15,10 @@ public class GameJobTests
 		Assert.Equal(2500, Game.Pref("CurrentValueOfMagnetUpgrade"));
 		Assert.Equal(1, Game.Pref("CurrentMissionSetNo"));
 		Assert.Equal(1, Game.Pref("PlayerSelected"));
+		Assert.Equal(1, Game.Pref("CurrentScoreMultiplier"));
 		Assert.Equal("1000", Game.Text("TotalCoinAtShopScreen"));
-		Assert.Equal("2500", Game.Text("Cost_CAPCOPTER"));
+		foreach (string upgrade in new[] { "CAPCOPTER", "MAGNET", "SUPERSHOES", "SURFBOARD", "DOUBLERUN" })
+			Assert.Equal("2500", Game.Text("Cost_" + upgrade));
 		Assert.Equal("1x", Game.Text("ScoreMultiplierText"));
 
 		game.Tap("MeButton");
@@ -87,12 +89,14 @@ public class GameJobTests
 		RandamMapGenerator map = game.Scene.MapGenerator;
 		int passed = map.myCurrentMapListNumbers[0];
 		List<int> current = new List<int>(map.myCurrentMapListNumbers);
+		int lastPlaced = map.lastGeneratedValue;
 		Assert.True(game.WaitUntil(() => CoinBehaviour_FakeCollider.coinCounter == 5, 8));
 		game.Swipe("left");
 		Assert.True(game.WaitUntil(() => map.myCurrentMapListNumbers[0] != passed, 10));
 
 		int placed = map.myCurrentMapListNumbers[2];
 		Assert.DoesNotContain(placed, current);
+		Assert.NotEqual(lastPlaced, placed);
 		Assert.Equal(-300f, game.Scene.Segments[placed].transform.position.z);
 		Assert.Equal(5.3f, PlayerMove_V_2.speed, 3);
 		Assert.Equal(1.01f, game.Scene.Player.GetComponent<AudioSource>().pitch, 3);
@@ -355,6 +359,13 @@ public class GameJobTests
 			game.Wait(1);
 			Assert.Equal(0, Game.Screen);
 		}
+		game.StartRun();
+		game.Tap("PauseButton");
+		game.Wait(1);
+		game.Tap("GoHomeButton");
+		game.Wait(1);
+		Assert.Equal(0, Game.Screen);
+		Assert.Equal(1f, Time.timeScale);
 
 		game.RunIntoObstacle();
 		game.Tap("HighScoreScene");
