@@ -8,18 +8,18 @@ public class Scene
 	public Camera GuiCamera, MainCamera;
 	public GameObject Player;
 	public PlayerMove_V_2 PlayerScript;
-	public PauseTime_GUI Gui;
-	public TapToStart TapToStart;
+	PauseTime_GUI Gui;
+	TapToStart TapToStart;
 	public RandamMapGenerator MapGenerator;
 	public PowerManagerScript Powers;
 	public SpecialObjectManager SpecialObjects;
-	public ExitPopManager ExitPopup;
+	ExitPopManager ExitPopup;
 	public Material MainPlayerMaterial;
 	public GameObject GameOverPlayer, HighScoreScene;
 	public List<GameObject> Segments = new List<GameObject>();
 
-	public static readonly string[] PlayerNames = { "Max", "Rio", "Zed", "Kai", "Lou" };
-	public static readonly Vector3[] Lanes = { new Vector3(0.827809f, 0, 0), new Vector3(-0.02219102f, 0, 0), new Vector3(-0.872191f, 0, 0) };
+	static readonly string[] PlayerNames = { "Max", "Rio", "Zed", "Kai", "Lou" };
+	static readonly Vector3[] Lanes = { new Vector3(0.827809f, 0, 0), new Vector3(-0.02219102f, 0, 0), new Vector3(-0.872191f, 0, 0) };
 	GameObject root;
 
 	/// <summary>A fresh start of the game: an empty world, the prefs in prefsFolder, the scene loaded.</summary>

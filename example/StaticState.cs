@@ -36,12 +36,6 @@ static class StaticState
 			foreach (DictionaryEntry e in (IDictionary)value) copy.Add(e.Key, e.Value);
 			return copy;
 		}
-		if (value is IList)
-		{
-			IList copy = (IList)Activator.CreateInstance(value.GetType());
-			foreach (object o in (IList)value) copy.Add(o);
-			return copy;
-		}
 		return value;
 	}
 }

@@ -185,22 +185,21 @@ namespace UnityEngine
 		{
 			GameObject src = original is GameObject ? (GameObject)original : ((Component)original).gameObject;
 			Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
-			List<GameObject> made = new List<GameObject>();
-			GameObject copy = CopyTree(src, map, made);
+			GameObject copy = CopyTree(src, map);
 			copy.name = src.name + "(Clone)";
 			foreach (KeyValuePair<object, object> pair in map.ToArray())
 				if (pair.Key is Component && !(pair.Key is Transform)) CopyFields((Component)pair.Key, (Component)pair.Value, map);
-			foreach (GameObject g in made) g.activeFlag = ((GameObject)map.First(p => p.Value == g).Key).activeFlag;
 			copy.activeFlag = false;
 			copy.SetActive(src.activeFlag);
 			return original is GameObject ? (Object)copy : (Object)map[original];
 		}
 
-		static GameObject CopyTree(GameObject src, Dictionary<object, object> map, List<GameObject> made)
+		/// <summary>The copies keep the activity flags of their sources; the root stays off until its
+		/// fields are copied, so no copy wakes early.</summary>
+		static GameObject CopyTree(GameObject src, Dictionary<object, object> map)
 		{
 			GameObject copy = new GameObject(src.name, false);
 			copy.tag = src.tag;
-			made.Add(copy);
 			map[src] = copy;
 			map[src.transform] = copy.transform;
 			copy.transform.lp = src.transform.lp; copy.transform.lr = src.transform.lr; copy.transform.ls = src.transform.ls;
@@ -214,10 +213,11 @@ namespace UnityEngine
 			}
 			foreach (Transform child in src.transform.children)
 			{
-				GameObject cc = CopyTree(child.gameObject, map, made);
+				GameObject cc = CopyTree(child.gameObject, map);
 				cc.transform.parentTransform = copy.transform;
 				copy.transform.children.Add(cc.transform);
 			}
+			copy.activeFlag = src.activeFlag;
 			return copy;
 		}
 

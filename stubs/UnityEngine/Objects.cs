@@ -73,7 +73,7 @@ namespace UnityEngine
 		{
 			get { return activeFlag && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+		public bool active { get { return activeInHierarchy; } }
 
 		public void SetActive(bool value)
 		{
@@ -126,11 +126,8 @@ namespace UnityEngine
 		/// <summary>Every script on the object gets it, disabled ones too.</summary>
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
-			bool received = false;
 			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour) received |= EngineHost.Call((MonoBehaviour)c, methodName, value);
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Debug.Log("SendMessage " + methodName + " has no receiver!");
+				if (c is MonoBehaviour) EngineHost.Call((MonoBehaviour)c, methodName, value);
 		}
 
 		public static GameObject Find(string name)
@@ -271,18 +268,16 @@ namespace UnityEngine
 			position = point + q * (position - point);
 			rotation = q * rotation;
 		}
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position = position + (relativeTo == Space.World ? translation : rotation * translation);
-		}
+		/// <summary>Only Space.World is called.</summary>
+		public void Translate(Vector3 translation, Space relativeTo) { position = position + translation; }
 		public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position, Vector3.up); }
 		public int GetChildCount() { return children.Count; }
 		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 	}
 
-	public enum Space { World, Self }
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum Space { World }
+	public enum SendMessageOptions { DontRequireReceiver }
 	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 	public enum KeyCode { None = 0, Space = 32, Escape = 27 }
 
