@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 
@@ -39,9 +40,9 @@ public class Commands
 			if (p.z <= 0 || p.x < 0 || p.x > Screen.width || p.y < 0 || p.y > Screen.height) continue;
 			EngineHost.MouseMove(p);
 			EngineHost.MouseDown();
-			EngineHost.Frame();
+			Frame();
 			EngineHost.MouseUp();
-			EngineHost.Frame();
+			Frame();
 			return true;
 		}
 		Console.WriteLine("nothing named " + name + " on the screen");
@@ -67,23 +68,41 @@ public class Commands
 	{
 		KeyCode code = key == "escape" ? KeyCode.Escape : KeyCode.Space;
 		EngineHost.KeyDown(code);
-		EngineHost.Frame();
+		Frame();
 		EngineHost.KeyUp(code);
-		EngineHost.Frame();
+		Frame();
 	}
+
+	/// <summary>One frame, unless the game has quit.</summary>
+	static void Frame() { if (!EngineHost.QuitRequested) EngineHost.Frame(); }
 
 	public void Wait(float seconds) { EngineHost.Run(seconds); }
 
-	/// <summary>The screen number, every active text, the player's position and clip.</summary>
+	/// <summary>The screen number, every active text, the player's position, model and clip, and the
+	/// power-up bars on screen with how full they are.</summary>
 	public string Show()
 	{
 		StringBuilder sb = new StringBuilder();
 		sb.AppendLine("screen: " + PauseTime_GUI.CurrentScreenNumber);
 		foreach (TextMesh t in (TextMesh[])UnityEngine.Object.FindObjectsOfType(typeof(TextMesh)))
 			sb.AppendLine(t.name + ": " + t.text);
-		sb.AppendLine("player: " + Scene.Player.transform.position + " clip: " + Clip());
+		string model = "none";
+		foreach (Transform t in Scene.Player.transform)
+			if (t.gameObject.activeSelf && t.name.StartsWith("Player")) model = t.name;
+		sb.AppendLine("player: " + Scene.Player.transform.position + " model: " + model + " clip: " + Clip());
+		sb.Append("bars:");
+		for (int i = 0; i < Scene.PowerBars.Length; i++)
+		{
+			GameObject bar = Scene.PowerBars[i];
+			Vector3 full = (Vector3)typeof(PowerManagerScript).GetField(BarFullScales[i], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Scene.Powers);
+			if (bar.activeInHierarchy) sb.Append(" " + bar.name + " " + Mathf.RoundToInt(bar.transform.GetChild(0).localScale.x / full.x * 100) + "%");
+		}
+		sb.AppendLine();
 		return sb.ToString();
 	}
+
+	/// <summary>PowerManagerScript's full length of each bar, in the order of Scene.PowerBars.</summary>
+	static readonly string[] BarFullScales = { "StartMegnetScale", "StartShoseScale", "StartSurfScale", "StartCapScale", "StartD2xScale" };
 
 	public string Clip()
 	{

@@ -12,5 +12,6 @@ static class Program
 		string line;
 		while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
 			if (!commands.Execute(line)) break;
+		EngineHost.Quit();
 	}
 }

@@ -16,6 +16,7 @@ public class Scene
 	ExitPopManager ExitPopup;
 	public Material MainPlayerMaterial;
 	public GameObject GameOverPlayer, HighScoreScene;
+	public GameObject[] PowerBars = new GameObject[5];
 	public List<GameObject> Segments = new List<GameObject>();
 
 	static readonly string[] PlayerNames = { "Max", "Rio", "Zed", "Kai", "Lou" };
@@ -118,6 +119,7 @@ public class Scene
 		{
 			c.AddComponent<MeshRenderer>().sharedMaterial = MainPlayerMaterial;
 			c.AddComponent<Animation>();
+			c.SetActive(c == characters[0]);
 		}
 		GameObject[] shoeL = Children("Shoe_L", Player.transform, 5, true), shoeR = Children("Shoe_R", Player.transform, 5, true);
 		GameObject[] magnets = Children("MagnetInHand", Player.transform, 5, true), boards = Children("SurfBoard", Player.transform, 5, true);
@@ -171,7 +173,7 @@ public class Scene
 		TextMesh multiplierText = Text("ScoreMultiplierText", play, 0, 5, "1x");
 		GameObject seconds = Text("SecondsText", play, 0, 1, "3").gameObject;
 		seconds.SetActive(false);
-		GameObject[] bars = new GameObject[5];
+		GameObject[] bars = PowerBars;
 		string[] barNames = { "MagnetBar", "ShoesBar", "SurfBar", "CapCopterBar", "TwoXBar" };
 		for (int i = 0; i < 5; i++)
 		{
@@ -211,11 +213,13 @@ public class Scene
 			p.SetActive(false);
 			previews.Add(p);
 			if (i == 0) continue;
-			GameObject buy = Button("BuyPlayer_" + (i + 1), me, 0, -3.5f);
+			GameObject buy = Button("BuyPlayer_" + (i + 1), me, 0, -2);
+			buy.transform.localPosition = new Vector3(0, -2, 9.9f);
 			buy.SetActive(false);
 			buyPlayer.Add(buy);
 		}
 		GameObject notEnough = Text("NotEnoughCoins", root.transform, 0, 0, "Not enough coins").gameObject;
+		notEnough.AddComponent<InAppPurchaseIndicatorParticle>().Text3D = notEnough.GetComponent<TextMesh>();
 
 		// Shop: the power-ups tab with the five upgrades, and the store tab.
 		Button("GoHomeButton", shop, -1.5f, 4.5f);
@@ -254,6 +258,8 @@ public class Scene
 			missionMarks[i] = Mesh(Obj("Mission_" + (i + 1) + "_Done", mission, new Vector3(-2.5f, 3 - i, 10)));
 			pauseMissionTexts[i] = Text("Mission_" + (i + 1) + "_P_Text", pause, 0, 1 - i, "");
 			pauseMissionMarks[i] = Mesh(Obj("Mission_" + (i + 1) + "_P_Done", pause, new Vector3(-2.5f, 1 - i, 10)));
+			missionMarks[i].SetActive(false);
+			pauseMissionMarks[i].SetActive(false);
 		}
 		Button("GoHomeButton", mission, -1.5f, 4.5f);
 		TextMesh nextReward = Text("Mission_NextReward_Text", mission, 0, -1, "");
@@ -337,6 +343,8 @@ public class Scene
 		MapGenerator.goScarySet = scarySet;
 
 		GameObject starEffect = Mesh(Obj("StarEffect", playerPosition, Vector3.zero));
+		starEffect.AddComponent<ParticleSystem>().duration = 0.3f;
+		starEffect.AddComponent<CFX_AutoDestructShuriken>().OnlyDeactivate = true;
 		stars.myEffectList = new List<GameObject> { starEffect, null, null, null, null };
 		stars.blowPosition = playerPosition;
 		stars.CameraPositon = mainCam.transform;

@@ -19,7 +19,7 @@ public class HelpHand : MonoBehaviour {
 	void Update () 
 	{
 		tempPosition=this.transform.position;
-		tempPosition.x=_curve.Evaluate(Time.deltaTime);
+		tempPosition.x=_curve.Evaluate(Time.time);
 		this.transform.position=tempPosition;
 	}
 

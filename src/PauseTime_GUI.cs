@@ -1796,8 +1796,8 @@ public class PauseTime_GUI : MonoBehaviour {
 												buyValueTextOfCapCopter.text=""+(intPrefsVal_1*2);
 
 												Prefs.SetInt("TotalCoins",intPrefsVal);
-												Prefs.SetInt("UpgradeCounterCapCounter",intPrefsVal_2++);
-												PowerManagerScript.timeIntervalOfCapCopterpower=20f + (20f*intPrefsVal_2++);
+												Prefs.SetInt("UpgradeCounterCapCounter",intPrefsVal_2);
+												PowerManagerScript.timeIntervalOfCapCopterpower=20f + (20f*intPrefsVal_2);
 												Prefs.SetInt("CurrentValueOfCapCopterUpgrade",intPrefsVal_1*2);
 
 												Prefs.Save();
@@ -1830,8 +1830,8 @@ public class PauseTime_GUI : MonoBehaviour {
 												buyValueTextOfMagnet.text=""+(intPrefsVal_1*2);
 												
 												Prefs.SetInt("TotalCoins",intPrefsVal);
-												Prefs.SetInt("UpgradeCounterMagnet",intPrefsVal_2++);
-												PowerManagerScript.timeIntervalOfMegnetpower=20f + (20f*intPrefsVal_2++);
+												Prefs.SetInt("UpgradeCounterMagnet",intPrefsVal_2);
+												PowerManagerScript.timeIntervalOfMegnetpower=20f + (20f*intPrefsVal_2);
 												Prefs.SetInt("CurrentValueOfMagnetUpgrade",intPrefsVal_1*2);
 												Prefs.Save();
 											}
@@ -1865,8 +1865,8 @@ public class PauseTime_GUI : MonoBehaviour {
 												buyValueTextOfSuperShoes.text=""+(intPrefsVal_1*2);
 												
 												Prefs.SetInt("TotalCoins",intPrefsVal);
-												Prefs.SetInt("UpgradeCounterSuperShoes",intPrefsVal_2++);
-												PowerManagerScript.timeIntervalOfSuperShosepower=20f + (20f*intPrefsVal_2++);
+												Prefs.SetInt("UpgradeCounterSuperShoes",intPrefsVal_2);
+												PowerManagerScript.timeIntervalOfSuperShosepower=20f + (20f*intPrefsVal_2);
 												Prefs.SetInt("CurrentValueOfSuperShoesUpgrade",intPrefsVal_1*2);
 												Prefs.Save();
 											}
@@ -1900,8 +1900,8 @@ public class PauseTime_GUI : MonoBehaviour {
 												buyValueTextOfSurfBoard.text=""+(intPrefsVal_1*2);
 												
 												Prefs.SetInt("TotalCoins",intPrefsVal);
-												Prefs.SetInt("UpgradeCounterSurfBoard",intPrefsVal_2++);
-												PowerManagerScript.timeIntervalOfSurfpower=20f + (20f*intPrefsVal_2++);
+												Prefs.SetInt("UpgradeCounterSurfBoard",intPrefsVal_2);
+												PowerManagerScript.timeIntervalOfSurfpower=20f + (20f*intPrefsVal_2);
 												Prefs.SetInt("CurrentValueOfSurfBoardUpgrade",intPrefsVal_1*2);
 												Prefs.Save();
 											}
@@ -1935,8 +1935,8 @@ public class PauseTime_GUI : MonoBehaviour {
 												buyValueTextOfDoubleRun.text=""+(intPrefsVal_1*2);
 												
 												Prefs.SetInt("TotalCoins",intPrefsVal);
-												Prefs.SetInt("UpgradeCounterDoubleRun",intPrefsVal_2++);
-												PowerManagerScript.timeIntervalOf2xMultiplierpower=20f + (20f*intPrefsVal_2++);
+												Prefs.SetInt("UpgradeCounterDoubleRun",intPrefsVal_2);
+												PowerManagerScript.timeIntervalOf2xMultiplierpower=20f + (20f*intPrefsVal_2);
 												Prefs.SetInt("CurrentValueOfDoubleRunUpgrade",intPrefsVal_1*2);
 												Prefs.Save();
 											}

@@ -89,7 +89,7 @@ public class ComponentJobTests
 		finger.directionCount = 2;
 		finger.UpDownLeftRight = new AnimationCurve(new Keyframe(0, 0), new Keyframe(10, 10));
 		HelpHand hand = Visible("Hand").AddComponent<HelpHand>();
-		hand._curve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 60));
+		hand._curve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(10, 10));
 		Transform rocket = Visible("Rocket").AddComponent<HighScoreRocket>().transform;
 		Visible("OnOff").AddComponent<VisibleONOFF>();
 		GameObject cube = new GameObject("Cube");
@@ -109,7 +109,7 @@ public class ComponentJobTests
 		Assert.InRange(spin.eulerAngles.y, 39, 41);
 		Assert.InRange(train.position.z, 2.9f, 3.1f);
 		Assert.InRange(finger.transform.position.x, 0.9f, 1.1f);
-		Assert.Equal(1f, hand.transform.position.x, 3);
+		Assert.InRange(hand.transform.position.x, 0.9f, 1.1f);
 		Assert.InRange(rocket.localEulerAngles.z, 0, 360);
 		Assert.Equal(1, Game.Logged("I am ON"));
 		Assert.False(body.isKinematic);
@@ -118,10 +118,11 @@ public class ComponentJobTests
 
 		foreach (Renderer r in (Renderer[])UnityEngine.Object.FindObjectsOfType(typeof(Renderer))) r.enabled = false;
 		EngineHost.Frame();
-		float coinY = coin.eulerAngles.y, trainZ = train.position.z;
+		float coinY = coin.eulerAngles.y, trainZ = train.position.z, handX = hand.transform.position.x;
 		EngineHost.Run(1);
 		Assert.Equal(coinY, coin.eulerAngles.y);
 		Assert.Equal(trainZ, train.position.z);
+		Assert.Equal(handX, hand.transform.position.x);
 		Assert.Equal(1, Game.Logged("I am OFF"));
 		Assert.True(body.isKinematic);
 	}
@@ -282,6 +283,8 @@ public class ComponentJobTests
 		EngineHost.Run(0.2f);
 		Assert.True(player.transform.position.y > 0.5f);
 		Assert.Equal("jump", animation.CurrentClip);
+		EngineHost.Run(1);
+		Assert.Equal("run", animation.CurrentClip);
 	}
 
 	[Fact]

@@ -20,6 +20,7 @@ public class GameJobTests
 		foreach (string upgrade in new[] { "CAPCOPTER", "MAGNET", "SUPERSHOES", "SURFBOARD", "DOUBLERUN" })
 			Assert.Equal("2500", Game.Text("Cost_" + upgrade));
 		Assert.Equal("1x", Game.Text("ScoreMultiplierText"));
+		Assert.Contains(" model: Player1 ", game.Show());
 
 		game.Tap("MeButton");
 		game.Tap("PlayerNextButton");
@@ -113,9 +114,13 @@ public class GameJobTests
 		game.StartRun();
 		Assert.True(game.WaitUntil(() => CoinBehaviour_FakeCollider.coinCounter == 5, 8));
 		Assert.Equal("5", Game.Text("CoinCounterText"));
-		Assert.True(Game.Find("StarEffect").activeSelf);
+		GameObject star = Game.Find("StarEffect");
+		Assert.False(star.activeSelf);
+		game.PlaceAhead(game.Scene.Segments[game.Scene.MapGenerator.myCurrentMapListNumbers[1]].transform.Cast<Transform>().First(t => t.name == "Coin").gameObject, 1);
+		Assert.True(game.WaitUntil(() => CoinBehaviour_FakeCollider.coinCounter == 6, 1));
+		Assert.True(star.activeSelf);
 		string[] sounds = EngineHost.LogLines.Where(l => l.StartsWith("Sound: PickUpCoin")).ToArray();
-		Assert.Equal(new[] { "Sound: PickUpCoin_1", "Sound: PickUpCoin_2", "Sound: PickUpCoin_3", "Sound: PickUpCoin_4", "Sound: PickUpCoin_5" }, sounds);
+		Assert.Equal(new[] { "Sound: PickUpCoin_1", "Sound: PickUpCoin_2", "Sound: PickUpCoin_3", "Sound: PickUpCoin_4", "Sound: PickUpCoin_5", "Sound: PickUpCoin_1" }, sounds);
 
 		game = Game.Start();
 		game.StartRun();
@@ -149,6 +154,7 @@ public class GameJobTests
 		Assert.True(p.MegnetPowerIndicatorObjs.activeSelf);
 		game.Wait(7.5f);
 		Assert.InRange(p.MegnetPowerIndicatorScale.localScale.x, full * 0.45f, full * 0.55f);
+		Assert.Contains("bars: MagnetBar 5", game.Show());
 		game.Wait(12);
 		Assert.False(p.MegnetPowerIndicatorObjs.activeSelf);
 		Assert.False(PlayerMove_V_2.isFlyPowerOn);
@@ -284,6 +290,8 @@ public class GameJobTests
 		Assert.True(Game.Find("NotEnoughCoins").activeSelf);
 		Assert.Equal(500, Game.Pref("TotalCoins"));
 		Assert.Equal(0, Game.Pref("UpgradeCounterSurfBoard"));
+		game.Wait(2.5f);
+		Assert.False(Game.Find("NotEnoughCoins").activeSelf);
 	}
 
 	[Fact]
@@ -303,7 +311,11 @@ public class GameJobTests
 		game.Tap("SelectPlayer");
 		Assert.Equal(2, Game.Pref("PlayerSelected"));
 		Assert.Equal("RioTexture", game.Scene.MainPlayerMaterial.mainTexture.name);
-		for (int i = 0; i < 3; i++) game.Tap("PlayerNextButton");
+		game.Tap("PlayerNextButton");
+		game.Tap("SelectPlayer");
+		Assert.Equal(2, Game.Pref("PlayerSelected"));
+		Assert.True(Game.Find("NotEnoughCoins").activeSelf);
+		for (int i = 0; i < 2; i++) game.Tap("PlayerNextButton");
 		Assert.Equal("Lou", Game.Text("PlayerNo"));
 		Assert.False(Game.Find("PlayerNextButton").activeSelf);
 		game.Tap("BuyPlayer_5");
@@ -313,8 +325,7 @@ public class GameJobTests
 		game.Tap("GoHomeButton");
 		game.Wait(1);
 		game.RunIntoObstacle();
-		Assert.True(Game.Find("Player2").activeSelf);
-		Assert.False(Game.Find("Player1").activeSelf);
+		Assert.Contains(" model: Player2 ", game.Show());
 		Assert.True(Game.Find("HighScorePlayer2").activeSelf);
 		Assert.Same(game.Scene.MainPlayerMaterial, game.Scene.GameOverPlayer.GetComponent<Renderer>().sharedMaterial);
 	}

@@ -43,6 +43,11 @@ public class RuleTests
 		Game.Start(game.Folder);
 		Assert.Equal("<color=green>all Missions \n Complited!</color>", Game.Text("Mission_NextReward_Text"));
 		Assert.False(Game.Find("AllMissionsCompleted").activeSelf);
+		for (int i = 1; i <= 3; i++)
+		{
+			Assert.False(Game.Find("Mission_" + i + "_Done").activeSelf);
+			Assert.False(Game.Find("Mission_" + i + "_P_Done").activeSelf);
+		}
 	}
 
 	[Fact]
@@ -84,6 +89,13 @@ public class RuleTests
 		game.Scene.SpecialObjects.KeyObjectCollected();
 		Assert.Equal(1530, Game.Pref("BonusCoinBunch"));
 		Assert.Equal(3100, Game.Pref("DistanceFector"));
+
+		game.Key("escape");
+		game.Wait(0.5f);
+		game.Tap("YesToExitPopUp");
+		Game.Start(game.Folder);
+		Assert.Equal(1530, Game.Pref("BonusCoinBunch"));
+		Assert.Equal(3100, Game.Pref("DistanceFector"));
 	}
 
 	[Fact]
@@ -106,19 +118,28 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Pickups_PowersLast20sMore_ForEachSavedUpgrade()
+	public void Pickups_PowersLast20sMore_ForEachUpgrade_BoughtNowOrSaved()
 	{
 		Game game = Game.Start();
-		Game.SetPref("UpgradeCounterMagnet", 1);
+		Game.SetPref("TotalCoins", 2500);
 		game = Game.Start(game.Folder);
-		game.StartRun();
-		game.Swipe("left");
-		game.PlaceAhead(game.Scene.Powers.MegnetObject, 2);
-		Assert.True(game.WaitUntil(() => PlayerMove_V_2.isMegnetPowerOn, 1));
-		game.Wait(39);
-		Assert.True(PlayerMove_V_2.isMegnetPowerOn);
-		game.Wait(1.5f);
-		Assert.False(PlayerMove_V_2.isMegnetPowerOn);
+		game.Tap("ShopButton");
+		game.Tap("Buy_MAGNET");
+		Assert.Equal(1, Game.Pref("UpgradeCounterMagnet"));
+		game.Tap("GoHomeButton");
+		game.Wait(1);
+		for (int start = 1; start <= 2; start++)
+		{
+			if (start == 2) game = Game.Start(game.Folder);
+			game.StartRun();
+			game.Swipe("left");
+			game.PlaceAhead(game.Scene.Powers.MegnetObject, 2);
+			Assert.True(game.WaitUntil(() => PlayerMove_V_2.isMegnetPowerOn, 1));
+			game.Wait(39);
+			Assert.True(PlayerMove_V_2.isMegnetPowerOn);
+			game.Wait(1.5f);
+			Assert.False(PlayerMove_V_2.isMegnetPowerOn);
+		}
 	}
 
 	[Fact]
@@ -153,6 +174,7 @@ public class RuleTests
 		game.Wait(4.5f);
 		game.Key("escape");
 		Assert.True(EngineHost.QuitRequested);
+		Assert.Equal("Application.Quit", EngineHost.LogLines.Last());
 	}
 
 	[Fact]

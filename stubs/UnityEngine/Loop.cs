@@ -42,6 +42,9 @@ namespace UnityEngine
 			PlayerPrefs.Load(prefsFolder);
 		}
 
+		/// <summary>The app ends: the prefs are written, as Unity does when the application quits.</summary>
+		public static void Quit() { QuitRequested = true; PlayerPrefs.Save(); }
+
 		public static void MouseMove(Vector3 screenPoint) { Input.mouse = screenPoint; }
 		public static void MouseDown() { Input.mouseDown = true; }
 		public static void MouseUp() { Input.mouseUp = true; }
@@ -420,7 +423,7 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static void Quit() { EngineHost.QuitRequested = true; EngineHost.Log("Application.Quit"); }
+		public static void Quit() { EngineHost.Quit(); EngineHost.Log("Application.Quit"); }
 		public static void OpenURL(string url) { EngineHost.Log("OpenURL: " + url); }
 	}
 

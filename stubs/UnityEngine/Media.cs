@@ -72,10 +72,13 @@ namespace UnityEngine
 		public float speed = 1f;
 		public WrapMode wrapMode;
 		public int layer;
+		internal double start;
+		/// <summary>A state played Once ends after its clip's length (blank clips last 1 s at speed 1).</summary>
+		internal bool Ended { get { return wrapMode == WrapMode.Once && speed != 0 && Time.now >= start + 1 / System.Math.Abs(speed); } }
 	}
 
-	/// <summary>CrossFade and Play stop the clips of the same layer; the clip that plays now is the
-	/// playing one on the highest layer.</summary>
+	/// <summary>CrossFade and Play stop the clips of the same layer and start the clip unless it plays
+	/// already; the clip that plays now is the playing one on the highest layer.</summary>
 	public class Animation : Behaviour
 	{
 		public WrapMode wrapMode;
@@ -88,7 +91,7 @@ namespace UnityEngine
 			get
 			{
 				AnimationState top = null;
-				foreach (AnimationState s in playing) if (top == null || s.layer >= top.layer) top = s;
+				foreach (AnimationState s in playing) if (!s.Ended && (top == null || s.layer >= top.layer)) top = s;
 				return top == null ? null : top.name;
 			}
 		}
@@ -106,6 +109,7 @@ namespace UnityEngine
 		public void CrossFade(string animation)
 		{
 			AnimationState s = this[animation];
+			if (!playing.Contains(s) || s.Ended) s.start = Time.now;
 			playing.RemoveAll(p => p.layer == s.layer);
 			playing.Add(s);
 		}
