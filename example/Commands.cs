@@ -86,10 +86,8 @@ public class Commands
 		sb.AppendLine("screen: " + PauseTime_GUI.CurrentScreenNumber);
 		foreach (TextMesh t in (TextMesh[])UnityEngine.Object.FindObjectsOfType(typeof(TextMesh)))
 			sb.AppendLine(t.name + ": " + t.text);
-		string model = "none";
-		foreach (Transform t in Scene.Player.transform)
-			if (t.gameObject.activeSelf && t.name.StartsWith("Player")) model = t.name;
-		sb.AppendLine("player: " + Scene.Player.transform.position + " model: " + model + " clip: " + Clip());
+		Transform model = Model();
+		sb.AppendLine("player: " + Scene.Player.transform.position + " model: " + (model == null ? "none" : model.name) + " clip: " + Clip());
 		sb.Append("bars:");
 		for (int i = 0; i < Scene.PowerBars.Length; i++)
 		{
@@ -106,9 +104,16 @@ public class Commands
 
 	public string Clip()
 	{
-		foreach (Transform t in Scene.Player.transform)
-			if (t.gameObject.activeSelf && t.name.StartsWith("Player") && t.GetComponent<Animation>().CurrentClip != null)
-				return t.GetComponent<Animation>().CurrentClip;
+		Transform model = Model();
+		if (model != null && model.GetComponent<Animation>().CurrentClip != null) return model.GetComponent<Animation>().CurrentClip;
 		return Scene.Player.GetComponent<Animation>().CurrentClip;
+	}
+
+	/// <summary>The character model that is active on the player.</summary>
+	Transform Model()
+	{
+		foreach (Transform t in Scene.Player.transform)
+			if (t.gameObject.activeSelf && t.name.StartsWith("Player")) return t;
+		return null;
 	}
 }
