@@ -267,6 +267,8 @@ public class Scene
 		TextMesh missionSet = Text("MissionSetNumber", mission, 0, 4.5f, "");
 		GameObject allDone = Mesh(Obj("AllMissionsCompleted", mission, new Vector3(0, -2, 10)));
 		GameObject allDonePause = Mesh(Obj("AllMissionsCompletedAtPause", pause, new Vector3(0, -3, 10)));
+		allDone.SetActive(false);
+		allDonePause.SetActive(false);
 
 		// Game over, with the high-score scene in front of it.
 		Button("RateUsButton", gameOver, -1.5f, -3);

@@ -18,6 +18,7 @@ public class Animation_FX : MonoBehaviour{
 	
 	public void PlayEffects()
 	{
+		CancelInvoke("EndEffects");
 		//play effect if it's temporary
 		if(!permanent)
 			Invoke("EndEffects", playTime);
@@ -25,6 +26,7 @@ public class Animation_FX : MonoBehaviour{
 	
 	public void PlayEffects(float duration)
 	{
+		CancelInvoke("EndEffects");
 		//play effect if it's temporary
 		if(!permanent)
 			Invoke("EndEffects", duration);

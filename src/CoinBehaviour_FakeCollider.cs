@@ -30,6 +30,7 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 	void OnBecameVisible() 
 	{
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithCoin());
 	}
 

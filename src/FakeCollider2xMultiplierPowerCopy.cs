@@ -19,6 +19,7 @@ public class FakeCollider2xMultiplierPowerCopy : MonoBehaviour {
 			
 	void OnBecameVisible(){		
 		enabled = true;		
+		StopAllCoroutines();
 		StartCoroutine (WaitForSomeTimeForCollisionDetectionCheckWith2xMultiplierPower ());
 	}
 	

@@ -44,6 +44,7 @@ void Start()
     void OnBecameVisible()
     {
         enabled = true;
+        StopAllCoroutines();
         StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithSurfPower());
     }
 

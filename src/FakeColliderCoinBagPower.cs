@@ -2,8 +2,8 @@
  * Starts the coin-bag power when the player comes near this pickup. Start finds the player marker,
  * sets a 0.6 reach and disables the script until OnBecameVisible. That callback enables the script
  * and starts a coroutine that waits 0.07 s, runs distanceCheck and calls CoinBagPoweCounter on the
- * power manager on a hit. The coroutine then restarts itself for as long as the GameObject is
- * active.
+ * power manager on a hit, once while the player stays in reach. The coroutine then restarts itself
+ * for as long as the GameObject is active.
  */
 using UnityEngine;
 using System.Collections;
@@ -35,6 +35,7 @@ void Start()
     void OnBecameVisible()
     {
         enabled = true;
+        StopAllCoroutines();
         StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithCoinBagPower());
     }
 
@@ -45,10 +46,17 @@ void Start()
     IEnumerator WaitForSomeTimeForCollisionDetectionCheckWithCoinBagPower()
     {
         yield return new WaitForSeconds(0.07f);
+        // The bag moves on to another spot, which may be the same one: it counts again only once
+        // the player has been out of its reach.
         if (distanceCheck(myTransformPosition.position, playerPosition.position))
         {
-            powerManagerScriptAccessObject.CoinBagPoweCounter();
+            if (enabled)
+                powerManagerScriptAccessObject.CoinBagPoweCounter();
             enabled = false;
+        }
+        else
+        {
+            enabled = true;
         }
 
         if (gameObject.active)

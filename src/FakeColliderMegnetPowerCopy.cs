@@ -29,6 +29,7 @@ public class FakeColliderMegnetPowerCopy : MonoBehaviour {
 	{
 		
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithMegnet());
 	}
 	

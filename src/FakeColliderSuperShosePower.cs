@@ -33,6 +33,7 @@ void Start()
     void OnBecameVisible()
     {
         enabled = true;
+        StopAllCoroutines();
         StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithSuperShose());
     }
 

@@ -28,6 +28,7 @@ public class FakeColliderSurfPower : MonoBehaviour {
 	{
 		
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithSurfPower());
 	}
 	

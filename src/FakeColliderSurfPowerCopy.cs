@@ -28,6 +28,7 @@ public class FakeColliderSurfPowerCopy : MonoBehaviour {
 	{
 		
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithSurfPower());
 	}
 	

@@ -19,7 +19,7 @@ public class HelpHand : MonoBehaviour {
 	void Update () 
 	{
 		tempPosition=this.transform.position;
-		tempPosition.x=_curve.Evaluate(Time.time);
+		tempPosition.x=_curve.Evaluate(Time.time)+startPosition.x;
 		this.transform.position=tempPosition;
 	}
 

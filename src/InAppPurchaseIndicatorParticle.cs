@@ -29,8 +29,10 @@ public class InAppPurchaseIndicatorParticle : MonoBehaviour {
 		alpha = 1;
 		cam = Camera.main;
 		
-		crds_delta = new Vector3(0,0.5f,0);
-		life_loss = 0.5f;		
+		if(life_loss == 0){
+			crds_delta = new Vector3(0,0.5f,0);
+			life_loss = 0.5f;
+		}
 	}
 	
 	void Update () {

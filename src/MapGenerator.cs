@@ -84,7 +84,8 @@ public class MapGenerator : MonoBehaviour {
 		
 		// Cases exist only for 1 to 14, so with more segments the extra numbers re-enable no
 		// coins. Every case loads its list's length and resets the shared index to 0 before
-		// starting its chain.
+		// starting its chain, so the chain still running from the segment before is ended first.
+		StopAllCoroutines();
 		switch (TempMepNo) 
 		{
 		case 1:
@@ -191,8 +192,7 @@ public class MapGenerator : MonoBehaviour {
 	
 	/// <summary>
 	/// Shared by all fourteen chains: the next coin index and the length it stops at. Only one
-	/// chain's progress is held at a time, and each call to generateNextMepAtEndOfAllMap overwrites
-	/// both values.
+	/// chain runs at a time, and each call to generateNextMepAtEndOfAllMap overwrites both values.
 	/// </summary>
 	int CounterOfCoinsTobeActicvate ;
 	int leanthOfCurrentCoinList ;

@@ -44,6 +44,7 @@ public class ObjectBehaviour : MonoBehaviour
 	void OnBecameVisible() 
 	{
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForUpdateMyNextPosition());		
 		StartCoroutine(WaitForSomeTimeForCollisionPosition());		
 	}

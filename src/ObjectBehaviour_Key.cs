@@ -33,6 +33,7 @@ public class ObjectBehaviour_Key : MonoBehaviour
 	void OnBecameVisible() 
 	{
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForUpdateMyNextPosition());		
 		StartCoroutine(WaitForSomeTimeForCollisionPosition());
 		

@@ -156,6 +156,7 @@ public class PauseTime_GUI : MonoBehaviour {
 	//Static Veriables
 	public static bool IsInitCompleted;
 	bool isPausedCounterStart=false;
+	bool isMissionRewardGiven=false;
 
 	//BuyItemManager
 	public GameObject TranprentBG;
@@ -419,6 +420,7 @@ public class PauseTime_GUI : MonoBehaviour {
 
 
 			PlayerMove_V_2.ScoreMultiplierVariable2x=intPrefsVal;
+			isMissionRewardGiven=false;
 
 			if(intPrefsVal<=30){
 				Mission_NextReward_Text.text=""+(intPrefsVal+1)+"x Score";
@@ -1155,8 +1157,8 @@ public class PauseTime_GUI : MonoBehaviour {
 				}
 
 			}else{
-				AllMissionCompletedGameObject.SetActive(false);
-				AllMissionCompletedAtPauseScreenGameObject.SetActive(false);
+				AllMissionCompletedGameObject.SetActive(true);
+				AllMissionCompletedAtPauseScreenGameObject.SetActive(true);
 				Mission_NextReward_Text.text="<color=green>all Missions \n Complited!</color>";
 			}
 		}
@@ -2186,7 +2188,8 @@ public class PauseTime_GUI : MonoBehaviour {
 				if(Prefs.GetInt("Mission_2_Completion",out intPrefsVal)){
 					if(intPrefsVal==1){
 						if(Prefs.GetInt("Mission_3_Completion",out intPrefsVal)){
-							if(intPrefsVal==1){
+							if(intPrefsVal==1 && !isMissionRewardGiven){
+								isMissionRewardGiven=true;
 								PlayerMove_V_2.ScoreMultiplierVariable2x++;
 								ScoreMultiplierTextAtPlayArea.text=""+PlayerMove_V_2.ScoreMultiplierVariable2x+"x";
 							}

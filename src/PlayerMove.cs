@@ -36,6 +36,7 @@ public class PlayerMove : MonoBehaviour
 	Vector2 upXYCordinates = Vector2.zero;
 	Vector2 diffCordinates = Vector2.zero;
 	CharacterState _characterState;
+	CharacterState _previousState;
 
 	private float lerpMoving = 1f;
 
@@ -168,34 +169,47 @@ public class PlayerMove : MonoBehaviour
 			animation[jumpAnimation.name].speed = jumpAnimationSpeed;
 			animation.CrossFade(jumpAnimation.name); //then play the jumpAnimation
 
-			StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			if(_characterState != _previousState){
+				StopAllCoroutines();
+				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			}
 		}
 		if(_characterState == CharacterState.SlideRight)
 		{
 			animation[slideRightAnimation.name].speed = slideAnimationSpeed;
 			animation.CrossFade(slideRightAnimation.name);
 
-			StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			if(_characterState != _previousState){
+				StopAllCoroutines();
+				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			}
 		}
 		if(_characterState == CharacterState.SlideLeft)
 		{
 			animation[slideLeftAnimation.name].speed = slideAnimationSpeed;
 			animation.CrossFade(slideLeftAnimation.name);
 
-			StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			if(_characterState != _previousState){
+				StopAllCoroutines();
+				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			}
 		}
 		if(_characterState == CharacterState.Sweep)
 		{
 			animation[sweepAnimation.name].speed = 1.2f;
 			animation.CrossFade(sweepAnimation.name);
 			
-			StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			if(_characterState != _previousState){
+				StopAllCoroutines();
+				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
+			}
 		}
 		if(_characterState == CharacterState.Run)
 		{
 			animation[runAnimation.name].speed = runAnimationSpeed;
 			animation.CrossFade(runAnimation.name);
 		}
+		_previousState = _characterState;
 		/**************************************/
 		if(!isLerping)
 		{
@@ -230,7 +244,9 @@ public class PlayerMove : MonoBehaviour
 	{
 		lerpMoving += Time.deltaTime*2;
 		
-		transform.position = Vector3.MoveTowards(previousPosition, targetPosition, speedTomove*lerpMoving);
+		Vector3 position = transform.position;
+		position.x = Mathf.MoveTowards(previousPosition.x, targetPosition.x, speedTomove*lerpMoving);
+		transform.position = position;
 		
 		if(lerpMoving > 1.0f)
 		{

@@ -619,7 +619,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		 
 		upXYCordinates = Vector2.zero;
 		downXYCordinates = Vector2.zero;
-		if(Mathf.Abs(changeDeltaXYForUp_Down.x) >= Mathf.Abs(changeDeltaXYForUp_Down.y))
+		if(Mathf.Abs(changeDeltaXYForUp_Down.x) > Mathf.Abs(changeDeltaXYForUp_Down.y))
 		{
 			
 			if(changeDeltaXY.x >=  3f) 

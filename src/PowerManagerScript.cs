@@ -593,7 +593,7 @@ public class PowerManagerScript : MonoBehaviour {
 		CancelInvoke ("DisplayPowerOfSurf");
 		CancelInvoke ("waitForSurfPowerOff");
 		SurfBoardPowerCopyObject.SetActive (false);
-		if (surferTime <= 0f) {
+		if (surferTime <= 0f && !PlayerMove_V_2.isSurfPowerOn) {
 			surferTime = 1f;
 			PlayerMove_V_2.speed += 1f;
 		}
@@ -638,7 +638,8 @@ public class PowerManagerScript : MonoBehaviour {
 		PowerPickUpEffect.SetActive (true);
 		Invoke("setoffPowerPickUpEffect",0.7f);
 		D2XPowerCopyObject.SetActive (false);
-		PlayerMove_V_2.ScoreMultiplierVariable2x *= 2;
+		if (!D2xPowerIndicatorObjs.activeSelf)
+			PlayerMove_V_2.ScoreMultiplierVariable2x *= 2;
 		MultiplierTextIndicator.text = "" + PlayerMove_V_2.ScoreMultiplierVariable2x + "x";
 		PlayerMove_V_2.ScoreMultiplier_Collected_Counter++;
 		D2xIndicatorScale.localScale = StartD2xScale;

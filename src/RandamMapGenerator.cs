@@ -221,6 +221,7 @@ public class RandamMapGenerator : MonoBehaviour {
 		myCurrentMapListNumbers[0] = myCurrentMapListNumbers[1];
 		myCurrentMapListNumbers[1] = myCurrentMapListNumbers[2];
 		myCurrentMapListNumbers[2] = FinalRendonValueGenerated;
+		StopAllCoroutines();
 		switch (lastMapvalue) {
 		case 0:
 			leanthOfCurrentCoinList = Coin_List_map1.Count;

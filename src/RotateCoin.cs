@@ -18,8 +18,8 @@ public class RotateCoin : MonoBehaviour {
 
 		 temp1 = transform.eulerAngles;
 
-		// From y 10 with startYCount 2, this gives 10 + 10 + 2 × 22.5 = 65 degrees.
-		temp1.y += temp1.y + ((360f/16)*(startYCount));
+		// From y 10 with startYCount 2, this gives 10 + 2 × 22.5 = 55 degrees.
+		temp1.y += ((360f/16)*(startYCount));
 		transform.eulerAngles= temp1;
 	}
 

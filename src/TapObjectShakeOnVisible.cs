@@ -17,6 +17,7 @@ public class TapObjectShakeOnVisible : MonoBehaviour {
 	}
 	void OnBecameVisible () {
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForShake()); 
 	}
 	

@@ -42,7 +42,7 @@ public class RuleTests
 		Game.SetPref("CurrentScoreMultiplier", 31);
 		Game.Start(game.Folder);
 		Assert.Equal("<color=green>all Missions \n Complited!</color>", Game.Text("Mission_NextReward_Text"));
-		Assert.False(Game.Find("AllMissionsCompleted").activeSelf);
+		Assert.True(Game.Find("AllMissionsCompleted").activeSelf);
 		for (int i = 1; i <= 3; i++)
 		{
 			Assert.False(Game.Find("Mission_" + i + "_Done").activeSelf);

@@ -156,8 +156,13 @@ namespace UnityEngine
 		{
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb == null) return;
-			foreach (CoroutineEntry e in coroutines) if (e.mb == mb) e.done = true;
+			StopCoroutines(mb);
 			if (mb.awoken && mb.enabledFlag) Call(mb, "OnDisable", null);
+		}
+
+		internal static void StopCoroutines(MonoBehaviour mb)
+		{
+			foreach (CoroutineEntry e in coroutines) if (e.mb == mb) e.done = true;
 		}
 
 		/// <summary>Runs a change to activity or parenting and sends the messages it causes.</summary>

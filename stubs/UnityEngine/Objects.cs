@@ -199,6 +199,7 @@ namespace UnityEngine
 		public void CancelInvoke() { EngineHost.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { EngineHost.CancelInvoke(this, methodName); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine); }
+		public void StopAllCoroutines() { EngineHost.StopCoroutines(this); }
 		public Coroutine StartCoroutine(string methodName)
 		{
 			System.Reflection.MethodInfo m = EngineHost.FindMethod(GetType(), methodName, 0);
