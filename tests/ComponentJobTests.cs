@@ -71,6 +71,11 @@ public class ComponentJobTests
 		m.StopUniqueFX(EffectsManager.EffectType.PUP_CoinMagnet);
 		Assert.False(m.FX_CoinMagnet.activeSelf);
 		Assert.Same(pool.transform, m.FX_CoinMagnet.transform.parent);
+		m.PlayUniqueFX(target, EffectsManager.EffectType.PUP_Invincibility, Vector3.zero, false);
+		EngineHost.Run(0.3f);
+		m.PlayUniqueFX(target, EffectsManager.EffectType.PUP_Invincibility, Vector3.zero, false);
+		EngineHost.Run(0.3f);
+		Assert.True(m.FX_Invincibility.activeSelf);
 		Assert.Equal(0, EngineHost.Exceptions);
 	}
 
@@ -90,6 +95,7 @@ public class ComponentJobTests
 		finger.UpDownLeftRight = new AnimationCurve(new Keyframe(0, 0), new Keyframe(10, 10));
 		HelpHand hand = Visible("Hand").AddComponent<HelpHand>();
 		hand._curve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(10, 10));
+		hand.transform.position = new Vector3(2, 0, 0);
 		Transform rocket = Visible("Rocket").AddComponent<HighScoreRocket>().transform;
 		Visible("OnOff").AddComponent<VisibleONOFF>();
 		GameObject cube = new GameObject("Cube");
@@ -109,7 +115,7 @@ public class ComponentJobTests
 		Assert.InRange(spin.eulerAngles.y, 39, 41);
 		Assert.InRange(train.position.z, 2.9f, 3.1f);
 		Assert.InRange(finger.transform.position.x, 0.9f, 1.1f);
-		Assert.InRange(hand.transform.position.x, 0.9f, 1.1f);
+		Assert.InRange(hand.transform.position.x, 2.9f, 3.1f);
 		Assert.InRange(rocket.localEulerAngles.z, 0, 360);
 		Assert.Equal(1, Game.Logged("I am ON"));
 		Assert.False(body.isKinematic);
@@ -125,6 +131,11 @@ public class ComponentJobTests
 		Assert.Equal(handX, hand.transform.position.x);
 		Assert.Equal(1, Game.Logged("I am OFF"));
 		Assert.True(body.isKinematic);
+		tapHere.renderer.enabled = true;
+		EngineHost.Run(3.1f);
+		Assert.Null(tapHere.GetComponent<iTween>());
+		EngineHost.Run(1);
+		Assert.NotNull(tapHere.GetComponent<iTween>());
 	}
 
 	[Fact]
@@ -226,6 +237,13 @@ public class ComponentJobTests
 		Assert.Equal("+50", points.GetComponent<TextMesh>().text);
 		EngineHost.Run(0.6f);
 		Assert.False(points.activeSelf);
+
+		InAppPurchaseIndicatorParticle early = Visible("Early").AddComponent<InAppPurchaseIndicatorParticle>();
+		early.Text3D = particle.Text3D;
+		early.setup(10, 4, 4);
+		EngineHost.Run(0.5f);
+		Assert.InRange(early.transform.position.y, 1.9f, 2.1f);
+		Assert.InRange(early.renderer.material.color.a, 0.8f, 0.9f);
 	}
 
 	[Fact]
@@ -269,12 +287,19 @@ public class ComponentJobTests
 		Assert.True(player.transform.position.z > 2);
 		Assert.Equal("run", animation.CurrentClip);
 
-		EngineHost.MouseMove(new Vector3(400, 600, 0));
-		EngineHost.MouseDown();
-		EngineHost.Frame();
-		EngineHost.MouseMove(new Vector3(300, 600, 0));
-		EngineHost.MouseUp();
-		EngineHost.Frame();
+		Action swipe = () =>
+		{
+			EngineHost.MouseMove(new Vector3(400, 600, 0));
+			EngineHost.MouseDown();
+			EngineHost.Frame();
+			EngineHost.MouseMove(new Vector3(300, 600, 0));
+			EngineHost.MouseUp();
+			EngineHost.Frame();
+		};
+		swipe();
+		float z = player.transform.position.z;
+		EngineHost.Run(0.25f);
+		Assert.True(player.transform.position.z > z + 1, "runs on while changing lane");
 		EngineHost.Run(1);
 		Assert.Equal(0.827809f, player.transform.position.x, 3);
 
@@ -283,6 +308,10 @@ public class ComponentJobTests
 		EngineHost.Run(0.2f);
 		Assert.True(player.transform.position.y > 0.5f);
 		Assert.Equal("jump", animation.CurrentClip);
+		while (!controller.isGrounded) EngineHost.Frame();
+		swipe();
+		EngineHost.Run(0.3f);
+		Assert.Equal("SlideLeft", typeof(PlayerMove).GetField("_characterState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(move).ToString());
 		EngineHost.Run(1);
 		Assert.Equal("run", animation.CurrentClip);
 	}
@@ -332,9 +361,15 @@ public class ComponentJobTests
 		EngineHost.Run(0.5f);
 		Assert.Equal(-1400f, trains[1].transform.position.z);
 
+		for (int c = 0; c < 6; c++) (c < 2 ? map.Coin_List_map2 : map.Coin_List_map3).Add(new GameObject("Coin"));
+		foreach (GameObject c in map.Coin_List_map2.Concat(map.Coin_List_map3)) c.SetActive(false);
 		player.Move(new Vector3(0, 0, -100));
 		Assert.Equal(-400f, map.myList[1].transform.position.z);
 		Assert.Equal(10.2f, PlayerMove_V_2.speed, 3);
+		player.Move(new Vector3(0, 0, -100));
+		EngineHost.Run(0.5f);
+		Assert.True(map.Coin_List_map3.All(c => c.activeSelf));
+		Assert.Equal(0, EngineHost.Exceptions);
 	}
 
 	[Fact]

@@ -142,6 +142,9 @@ public class GameJobTests
 		float full = p.MegnetPowerIndicatorScale.localScale.x;
 		GameObject[] pickups = { p.SuperShoseObject, p.SurfObject, p.ScoreMultiplierObject, p.CoinBagObject, p.CapCopterObject };
 		for (int i = 0; i < pickups.Length; i++) game.PlaceAhead(pickups[i], 1.5f + 1.5f * i);
+		GameObject bagSpot = new GameObject("BagSpot");
+		bagSpot.transform.position = p.CoinBagObject.transform.position;
+		p.CoinBagPositionLists = new List<GameObject> { bagSpot, bagSpot, bagSpot };
 		game.Wait(2.5f);
 		Assert.True(Game.Find("MagnetInHand1").activeSelf);
 		Assert.Equal(7f, PlayerMove_V_2.jumpSpeed);
@@ -243,6 +246,16 @@ public class GameJobTests
 		Assert.Equal(1f, Time.timeScale);
 		game.Wait(0.5f);
 		Assert.True(game.PlayerPosition.z < z - 2);
+
+		for (int i = 1; i <= 3; i++) Game.SetPref("Mission_" + i + "_Completion", 1);
+		for (int pause = 1; pause <= 2; pause++)
+		{
+			Assert.True(game.Tap("PauseButton"));
+			Assert.Equal("2x", Game.Text("ScoreMultiplierText"));
+			game.Wait(1);
+			Assert.True(game.Tap("ResumeButton"));
+			game.Wait(4.5f);
+		}
 	}
 
 	[Fact]

@@ -103,7 +103,11 @@ public class RuleTests
 	{
 		Game game = Game.Start();
 		game.StartRun();
+		game.Swipe("left");
 		PowerManagerScript p = game.Scene.Powers;
+		game.PlaceAhead(p.SurfObject, 2);
+		game.PlaceAhead(p.ScoreMultiplierObject, 3.5f);
+		game.Wait(2);
 		game.PlaceAhead(p.MegnetPowerCopyObject, 2);
 		game.PlaceAhead(p.SurfBoardPowerCopyObject, 3.5f);
 		game.PlaceAhead(p.D2XPowerCopyObject, 5);
@@ -115,6 +119,9 @@ public class RuleTests
 		Assert.Equal(2, PlayerMove_V_2.ScoreMultiplierVariable2x);
 		Assert.Equal("2x", Game.Text("ScoreMultiplierText"));
 		Assert.False(p.D2XPowerCopyObject.activeSelf);
+		game.Wait(20);
+		Assert.False(PlayerMove_V_2.isSurfPowerOn);
+		Assert.Equal(1, PlayerMove_V_2.ScoreMultiplierVariable2x);
 	}
 
 	[Fact]
