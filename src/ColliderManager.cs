@@ -5,14 +5,14 @@ public class ColliderManager : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		MeshRenderer _ff=(MeshRenderer)gameObject.GetComponent<MeshRenderer>();
+		MeshRenderer meshRenderer=gameObject.GetComponent<MeshRenderer>();
 		
-		if(_ff==null)
+		if(meshRenderer==null)
 		{
-			MeshRenderer[] _componentArray=(MeshRenderer[])gameObject.GetComponentsInChildren<MeshRenderer>();
-			if(_componentArray.Length>0)
+			MeshRenderer[] childRenderers=gameObject.GetComponentsInChildren<MeshRenderer>();
+			if(childRenderers.Length>0)
 			{
-				csMeshVisibleController csm=(csMeshVisibleController) _componentArray[0].gameObject.AddComponent<csMeshVisibleController>();
+				csMeshVisibleController csm=childRenderers[0].gameObject.AddComponent<csMeshVisibleController>();
 				csm.parent=gameObject;
 			}
 		}

@@ -765,7 +765,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 	void ScoreUpdationAtEveryHalfSecond(){
 		
 				
-			if(controller.velocity.z < -((double)2))
+			if(controller.velocity.z < -2)
 			{
 				scoreOfRun = scoreOfRun + (speedCasted*ScoreMultiplierVariable2x);
 				ScoreCounterText.text = string.Empty + scoreOfRun;

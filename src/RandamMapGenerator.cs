@@ -147,9 +147,9 @@ public class RandamMapGenerator : MonoBehaviour {
 		MyChartBoost.Init ();
 
 		foreach (Renderer thisrend in ((Renderer[])FindObjectsOfType(typeof(Renderer)))) { 
-			foreach (Material materialsSA in thisrend.materials) {
-				if(((Material)materialsSA).shader.name.Contains("Custom/Curved")){
-					materialsSA.SetVector("_QOffset",new Vector4(-15.0f,-15.0f,0.0f,0.0f));
+			foreach (Material material in thisrend.materials) {
+				if(material.shader.name.Contains("Custom/Curved")){
+					material.SetVector("_QOffset",new Vector4(-15.0f,-15.0f,0.0f,0.0f));
 				}
 			}
 		}
