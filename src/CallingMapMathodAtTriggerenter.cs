@@ -4,7 +4,7 @@ using System.Collections;
 public class CallingMapMathodAtTriggerenter : MonoBehaviour {
 
 	public int ListCount;
-	private Vector3 tempTrasform;
+	private Vector3 tempPosition;
 	private string gameObjectName;
 	public MapGenerator mp1;
 	public CurvedControls curveController;	
@@ -15,7 +15,7 @@ public class CallingMapMathodAtTriggerenter : MonoBehaviour {
 	void Start () 
 	{
 		ListCount = 0;
-		tempTrasform = Vector3.zero;
+		tempPosition = Vector3.zero;
 		mp1 = GameObject.Find ("MapGenerator").GetComponent ("MapGenerator") as MapGenerator;
 
 		// remember the start position of every train
@@ -60,9 +60,9 @@ public class CallingMapMathodAtTriggerenter : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);			
 		if (ListCount < myListOfTrains.Count) {
 			
-			tempTrasform = StartPositionOfTrains [ListCount];						
-			tempTrasform.z = tempTrasform.z + -1400.0f;
-			StartPositionOfTrains[ListCount] = tempTrasform;
+			tempPosition = StartPositionOfTrains [ListCount];						
+			tempPosition.z = tempPosition.z + -1400.0f;
+			StartPositionOfTrains[ListCount] = tempPosition;
 			myListOfTrains [ListCount].position =  StartPositionOfTrains [ListCount];
 			ListCount++;
 			StartCoroutine (WaitForSecondtoreArrangeTrainsAtNextTime ());

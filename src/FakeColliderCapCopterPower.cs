@@ -27,10 +27,10 @@ void Start()
 		MeshRenderer meshRenderer = gameObject.GetComponent<MeshRenderer> ();
 		if (meshRenderer == null) {
 			
-			MeshRenderer[] childGameObject = gameObject.GetComponentsInChildren<MeshRenderer> ();
-			if (childGameObject.Length > 0) {
+			MeshRenderer[] childRenderers = gameObject.GetComponentsInChildren<MeshRenderer> ();
+			if (childRenderers.Length > 0) {
 				
-				csMeshVisibleController csMeshVisibleControll = childGameObject [0].gameObject.AddComponent<csMeshVisibleController> ();
+				csMeshVisibleController csMeshVisibleControll = childRenderers [0].gameObject.AddComponent<csMeshVisibleController> ();
 				csMeshVisibleControll.parent = gameObject;
 			}
 		}
@@ -45,14 +45,14 @@ void Start()
     {
         enabled = true;
         StopAllCoroutines();
-        StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithSurfPower());
+        StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithCapCopterPower());
     }
 
     void OnBecameInvisible()
     {
         enabled = false;
     }
-    IEnumerator WaitForSomeTimeForCollisionDetectionCheckWithSurfPower()
+    IEnumerator WaitForSomeTimeForCollisionDetectionCheckWithCapCopterPower()
     {
 		yield return new WaitForSeconds(0.07f);
         if (distanceCheck(myTransformPosition.position, playerPosition.position))
@@ -63,7 +63,7 @@ void Start()
 
         if (gameObject.active)
         {
-            StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithSurfPower());
+            StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWithCapCopterPower());
         }
     }
 

@@ -28,7 +28,7 @@ public class MapGenerator : MonoBehaviour {
 	/// Scratch copy of a position: Transform.position returns a Vector3 value, so it is changed
 	/// here and then written back whole.
 	/// </summary>
-	Vector3 tempTrasform; 
+	Vector3 tempPosition; 
 
 	/// <summary>
 	/// Coin list k belongs to segment k, and only lists 1 to 14 have a case in the switch below.
@@ -66,9 +66,9 @@ public class MapGenerator : MonoBehaviour {
 	{
 		// Example: with 14 segments at z = 0, -100, ..., -1300, segment 1 moves from 0 to 0 - 1400
 		// = -1400, directly past segment 14, so the list order stays a ring.
-		tempTrasform = myList[mapCountno -1].transform.position;
-		tempTrasform.z =tempTrasform.z +( -100 * myList.Count);
-		myList[mapCountno -1].transform.position = tempTrasform;
+		tempPosition = myList[mapCountno -1].transform.position;
+		tempPosition.z =tempPosition.z +( -100 * myList.Count);
+		myList[mapCountno -1].transform.position = tempPosition;
 		TempMepNo = mapCountno;
 		// Wrap-around: after the last segment moves, numbering goes back to 1, for example 14
 		// becomes 1 when there are 14 segments.

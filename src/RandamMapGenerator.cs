@@ -8,7 +8,7 @@ public class RandamMapGenerator : MonoBehaviour {
 	public int RandValue;
 	public int FinalRendonValueGenerated;
 	public int lastGeneratedValue;
-	private Vector3 tempTrasform;
+	private Vector3 tempPosition;
 	private int randomValueAtStartOfLevel;
 	public int CurrentZPositionToActivateMap;
 	private int tempCounter;
@@ -206,9 +206,9 @@ public class RandamMapGenerator : MonoBehaviour {
 		}
 
 		for (int i = 0;i<myCurrentMapListNumbers.Count;i++){
-			tempTrasform = myListOfMaps[myCurrentMapListNumbers[i]].transform.position;
-			tempTrasform = new Vector3(0,0,CurrentZPositionToActivateMap);
-			myListOfMaps[myCurrentMapListNumbers[i]].transform.position = tempTrasform;
+			tempPosition = myListOfMaps[myCurrentMapListNumbers[i]].transform.position;
+			tempPosition = new Vector3(0,0,CurrentZPositionToActivateMap);
+			myListOfMaps[myCurrentMapListNumbers[i]].transform.position = tempPosition;
 			CurrentZPositionToActivateMap -=100;
 		}
 		Debug.Log ("Fetching coin positions _" + randomValueAtStartOfLevel);

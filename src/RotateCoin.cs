@@ -9,27 +9,27 @@ public class RotateCoin : MonoBehaviour {
 	public int startYCount;
 
 	private Transform myTransform;
-	private Vector3 temp1;
+	private Vector3 tempEulerAngles;
 	private float rotateSpeed=200;
 	// Use this for initialization
 	void Start () {
 
 		enabled=false;
 
-		 temp1 = transform.eulerAngles;
+		 tempEulerAngles = transform.eulerAngles;
 
 		// From y 10 with startYCount 2, this gives 10 + 2 × 22.5 = 55 degrees.
-		temp1.y += ((360f/16)*(startYCount));
-		transform.eulerAngles= temp1;
+		tempEulerAngles.y += ((360f/16)*(startYCount));
+		transform.eulerAngles= tempEulerAngles;
 	}
 
 	// Update is called once per frame
 	void Update () {
-		temp1 = transform.eulerAngles ;
+		tempEulerAngles = transform.eulerAngles ;
 
-		temp1.y += rotateSpeed * Time.deltaTime;
+		tempEulerAngles.y += rotateSpeed * Time.deltaTime;
 
-		transform.eulerAngles = temp1;
+		transform.eulerAngles = tempEulerAngles;
 	}
 
 	void OnBecameVisible () {

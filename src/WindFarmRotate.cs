@@ -5,21 +5,21 @@ using UnityEngine;
 
 public class WindFarmRotate : MonoBehaviour {
 	private Transform myTransform;
-	private Vector3 tempPosition;
+	private Vector3 tempEulerAngles;
 
 	// Use this for initialization
 	void Start () {
 		myTransform=this.gameObject.transform;
 		// The angle is kept here rather than reread each frame, so other changes to the local
 		// rotation are overwritten.
-		tempPosition = myTransform.localEulerAngles;
+		tempEulerAngles = myTransform.localEulerAngles;
 		enabled=false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		tempPosition.z += 50 * Time.deltaTime;
-		myTransform.localEulerAngles = tempPosition;
+		tempEulerAngles.z += 50 * Time.deltaTime;
+		myTransform.localEulerAngles = tempEulerAngles;
 
 	}
 	
