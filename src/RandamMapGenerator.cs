@@ -206,7 +206,6 @@ public class RandamMapGenerator : MonoBehaviour {
 		}
 
 		for (int i = 0;i<myCurrentMapListNumbers.Count;i++){
-			tempPosition = myListOfMaps[myCurrentMapListNumbers[i]].transform.position;
 			tempPosition = new Vector3(0,0,CurrentZPositionToActivateMap);
 			myListOfMaps[myCurrentMapListNumbers[i]].transform.position = tempPosition;
 			CurrentZPositionToActivateMap -=100;
