@@ -168,46 +168,31 @@ public class PlayerMove : MonoBehaviour
 		{
 			animation[jumpAnimation.name].speed = jumpAnimationSpeed;
 			animation.CrossFade(jumpAnimation.name); //then play the jumpAnimation
-
-			if(_characterState != _previousState){
-				StopAllCoroutines();
-				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
-			}
 		}
 		if(_characterState == CharacterState.SlideRight)
 		{
 			animation[slideRightAnimation.name].speed = slideAnimationSpeed;
 			animation.CrossFade(slideRightAnimation.name);
-
-			if(_characterState != _previousState){
-				StopAllCoroutines();
-				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
-			}
 		}
 		if(_characterState == CharacterState.SlideLeft)
 		{
 			animation[slideLeftAnimation.name].speed = slideAnimationSpeed;
 			animation.CrossFade(slideLeftAnimation.name);
-
-			if(_characterState != _previousState){
-				StopAllCoroutines();
-				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
-			}
 		}
 		if(_characterState == CharacterState.Sweep)
 		{
 			animation[sweepAnimation.name].speed = 1.2f;
 			animation.CrossFade(sweepAnimation.name);
-			
-			if(_characterState != _previousState){
-				StopAllCoroutines();
-				StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
-			}
 		}
 		if(_characterState == CharacterState.Run)
 		{
 			animation[runAnimation.name].speed = runAnimationSpeed;
 			animation.CrossFade(runAnimation.name);
+		}
+		// A state other than Run falls back to Run 0.5 s after it begins.
+		if(_characterState != CharacterState.Run && _characterState != _previousState){
+			StopAllCoroutines();
+			StartCoroutine(WaitForChangeStateToRunAgain(0.5f));
 		}
 		_previousState = _characterState;
 		/**************************************/
